@@ -65,8 +65,8 @@ public class AnimatedCat : MonoBehaviour {
 
 	public void Laugh()
 	{
-		// Integer Random.Range excludes 11, so keys run from cat_0 to cat_10.
-		verbalText.text = Localizator.GetTextValue("cat_" + UnityEngine.Random.Range(0, 11));
+		// Integer Random.Range excludes 11, so keys run from cat_1 to cat_10.
+		verbalText.text = Localizator.GetTextValue("cat_" + UnityEngine.Random.Range(1, 11));
 		verbalText.gameObject.SetActive (true);
 		Invoke ("HideText", 1.5f);
 	}

@@ -26,7 +26,7 @@ public class ShopController : MonoBehaviour {
     public void MakePurchase(string id)
     {
         PurchaseInfo item = StaticData.PurchaseItemInfo[id];
-        if(item.GetInfo().costType == CostType.MONEY_FROM_START)
+        if(item.GetInfo().costType == CostType.COINS)
         {
             int money = Convert.ToInt32(Base64Xor.Decode(StaticData.playerInfo.money));
             if (money >= item.GetInfo().cost)

@@ -149,7 +149,7 @@ namespace Advertise
 
         }
 
-        public void ShowVideo(AdType videoType, Action onFinishedCallback, Action onSkippedCallback, Action onFailedCallBack)
+        public void ShowVideo(AdType videoType, Action onFinishedCallback, Action onSkippedCallback = null, Action onFailedCallBack = null)
         {
 
             string mVideoKey = "rewardedVideoZone";

@@ -1,0 +1,5 @@
+public class AchieveReward
+{
+    public BallType typeOfBall;
+    public int ballsCount;
+}

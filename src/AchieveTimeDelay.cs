@@ -1,0 +1,6 @@
+public enum AchieveTimeDelay
+{
+    BASE,
+    INFINITY,
+    TIME
+}

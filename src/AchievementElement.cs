@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class AchievementElement : MonoBehaviour
+{
+    public void Show()
+    {
+    }
+}

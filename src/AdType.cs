@@ -1,0 +1,6 @@
+public enum AdType
+{
+    BANNER,
+    INTERSTITIAL,
+    REWARDED_VIDEO
+}

@@ -1,0 +1,6 @@
+namespace Advertise
+{
+    public interface InitableAd
+    {
+    }
+}

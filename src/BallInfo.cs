@@ -1,0 +1,6 @@
+public class BallInfo
+{
+    public BallType ballType;
+    public float catchRadius;
+    public bool isEscapeAble;
+}

@@ -1,0 +1,6 @@
+public enum BallState
+{
+    READY,
+    FLY,
+    LAY
+}

@@ -1,0 +1,7 @@
+public enum BallType
+{
+    WOOL,
+    SILVER,
+    GOLD,
+    NONE
+}

@@ -1,0 +1,7 @@
+using System;
+using UnityEngine;
+
+public class ClickController : MonoBehaviour
+{
+    public event Action OnItemClicked;
+}

@@ -1,0 +1,6 @@
+public enum CostType
+{
+    COINS,
+    MONEY,
+    ACTION
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// The player's current daily quest and how far it has come.
+/// </summary>
+public class DailyQuest
+{
+    public DailyQuestInfo info;
+    public int currCount;
+}

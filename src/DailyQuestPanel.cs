@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class DailyQuestPanel : MonoBehaviour
+{
+    public void Init()
+    {
+    }
+}

@@ -1,0 +1,5 @@
+public class DailyQuestReward
+{
+    public int rewardCount;
+    public BallType rewardType;
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+namespace Game
+{
+    public class GameController : MonoBehaviour
+    {
+        private static GameController _instance;
+
+        private void Awake()
+        {
+            if (_instance == null)
+            {
+                _instance = this;
+            }
+            else if (_instance != this)
+            {
+                Destroy(gameObject);
+            }
+        }
+
+        public static GameController GetInstance()
+        {
+            return _instance;
+        }
+
+        public void Resume()
+        {
+        }
+    }
+}

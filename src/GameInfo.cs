@@ -1,0 +1,6 @@
+public class GameInfo
+{
+    public int ballsCount;
+    public int currentCatId;
+    public BallType currentBall;
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+namespace Map
+{
+    public class MapViewController : MonoBehaviour
+    {
+        private static MapViewController _instance;
+
+        private void Awake()
+        {
+            if (_instance == null)
+            {
+                _instance = this;
+            }
+            else
+            {
+                Destroy(this.gameObject);
+            }
+        }
+
+        public static MapViewController GetInstance()
+        {
+            return _instance;
+        }
+
+        public void UpdatePlayerInfo()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Map
+{
+    public class TileInfo
+    {
+        public Vector2 TileTms;
+    }
+}

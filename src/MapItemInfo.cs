@@ -1,0 +1,6 @@
+public class MapItemInfo
+{
+    public int cats;
+    public int balls;
+    public int coins;
+}

@@ -1,0 +1,10 @@
+public enum PlayerAction
+{
+    SPEND_GOLDEN_BALL,
+    SPEND_SILVER_BALL,
+    SPEND_BALL,
+    CATCH_CAT,
+    CATCH_ATTEMPT,
+    FIND_BALL,
+    FIND_MONEY
+}

@@ -1,0 +1,6 @@
+public class PrizeInfo
+{
+    public PurchaseType itemType;
+    public BallType ballType;
+    public int quantity;
+}

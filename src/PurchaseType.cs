@@ -1,0 +1,8 @@
+public enum PurchaseType
+{
+    BALL,
+    COINS,
+    ACTION,
+    LURE,
+    TICKET
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class TakeDailyQuestWindow : MonoBehaviour
+{
+    public void Show(DailyQuest quest)
+    {
+    }
+}
