@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using Xunit;
+
+public class StartupTests
+{
+    [Fact]
+    public void FirstStartGivesTheStarterValuesAndSavesThemDecoded()
+    {
+        string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+        Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
+        StaticData.Init();
+
+        Assert.True(StaticData.firstRun);
+        Assert.Equal("30", Base64Xor.Decode(StaticData.playerData.playerBalls[BallType.WOOL]));
+        Assert.Equal("0", Base64Xor.Decode(StaticData.playerData.playerBalls[BallType.SILVER]));
+        Assert.Equal("0", Base64Xor.Decode(StaticData.playerData.playerBalls[BallType.GOLD]));
+        Assert.Equal("0", Base64Xor.Decode(StaticData.playerData.lureCount));
+        Assert.Equal("3", Base64Xor.Decode(StaticData.playerData.luckyTicketCount));
+        Assert.Equal("0", Base64Xor.Decode(StaticData.playerInfo.money));
+        Assert.Equal(1, StaticData.playerInfo.level);
+        Assert.True(StaticData.tutorial);
+        Assert.True(StaticData.availableAd);
+
+        StaticData.SaveData();
+        string saved = File.ReadAllText(prefs);
+        foreach (string line in new[] { "wool_balls=30", "silver_balls=0", "gold_balls=0", "lures=0", "tickets=3", "money=0", "level=1", "ads=1", "tutorial=0", "free_coins_window=1" })
+            Assert.Contains(line + Environment.NewLine, saved);
+    }
+
+    [Fact]
+    public void CDebugPrintsAndAssertsInTheEditor()
+    {
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        try
+        {
+            CDebug.Log("hello");
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        Assert.Contains("hello", output.ToString());
+        Assert.ThrowsAny<Exception>(() => CDebug.Assert(false));
+        CDebug.Assert(true);
+    }
+
+    [Fact]
+    public void SavedCollectionsAndCountersReadBackAsWritten()
+    {
+        var cats = new System.Collections.Generic.Dictionary<int, int> { { 1, 2 }, { 5, 3 } };
+        Assert.Equal(cats, DataParser.ReadDictionaryIntInt(DataParser.WriteDictionaryIntInt(cats)));
+        Assert.Empty(DataParser.ReadDictionaryIntInt(DataParser.WriteDictionaryIntInt(new System.Collections.Generic.Dictionary<int, int>())));
+        Assert.Equal(new long[] { -1, 43200, -2 }, DataParser.ReadInt64Mass(DataParser.WriteInt64Mass(new long[] { -1, 43200, -2 })));
+        Assert.Equal(new[] { -1, 7 }, DataParser.ReadIntMass(DataParser.WriteIntMass(new[] { -1, 7 })));
+        Assert.Equal("1999", Base64Xor.Decode(Base64Xor.Encode("1999")));
+        Assert.NotEqual("1999", Base64Xor.Encode("1999"));
+    }
+}
