@@ -83,9 +83,9 @@ public static class Program
             if (go.GetComponent<Dialog>() != null) Console.WriteLine("dialog " + go.name);
             Button button = go.GetComponent<Button>();
             Image image = go.GetComponent<Image>();
-            if (button == null && image != null) Console.WriteLine("image " + go.name);
-            if (button != null)
-                Console.WriteLine("button " + go.name + (image != null && image.sprite != null ? " (" + image.sprite.name + ")" : "") + (button.interactable ? "" : " [off]"));
+            string sprite = image != null && image.sprite != null ? " (" + image.sprite.name + ")" : "";
+            if (button == null && image != null) Console.WriteLine("image " + go.name + sprite);
+            if (button != null) Console.WriteLine("button " + go.name + sprite + (button.interactable ? "" : " [off]"));
             Text text = go.GetComponent<Text>();
             if (text != null && text.enabled) Console.WriteLine(go.name + ": " + text.text.Replace("\n", " "));
         }

@@ -13,6 +13,13 @@ public class Host
 {
     public readonly string Prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
 
+    // A returning player's saved game.
+    public Host Seed(params string[] values)
+    {
+        File.WriteAllText(Prefs, "first_run=0\n" + string.Join("\n", values) + "\n");
+        return this;
+    }
+
     public string Run(string commands, params string[] settings)
     {
         ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "example.dll") + "\"")

@@ -7,25 +7,10 @@ public class StartupTests
     [Fact]
     public void FirstStartGivesTheStarterValuesAndSavesThemDecoded()
     {
-        string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
-        Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
-        StaticData.Init();
-
-        Assert.True(StaticData.firstRun);
-        Assert.Equal("30", Base64Xor.Decode(StaticData.playerData.playerBalls[BallType.WOOL]));
-        Assert.Equal("0", Base64Xor.Decode(StaticData.playerData.playerBalls[BallType.SILVER]));
-        Assert.Equal("0", Base64Xor.Decode(StaticData.playerData.playerBalls[BallType.GOLD]));
-        Assert.Equal("0", Base64Xor.Decode(StaticData.playerData.lureCount));
-        Assert.Equal("3", Base64Xor.Decode(StaticData.playerData.luckyTicketCount));
-        Assert.Equal("0", Base64Xor.Decode(StaticData.playerInfo.money));
-        Assert.Equal(1, StaticData.playerInfo.level);
-        Assert.True(StaticData.tutorial);
-        Assert.True(StaticData.availableAd);
-
-        StaticData.SaveData();
-        string saved = File.ReadAllText(prefs);
-        foreach (string line in new[] { "wool_balls=30", "silver_balls=0", "gold_balls=0", "lures=0", "tickets=3", "money=0", "level=1", "ads=1", "tutorial=0", "free_coins_window=1" })
-            Assert.Contains(line + Environment.NewLine, saved);
+        Host host = new Host();
+        host.Run("quit");
+        foreach (string pair in new[] { "wool_balls=30", "silver_balls=0", "gold_balls=0", "lures=0", "tickets=3", "money=0", "level=1", "ads=1", "tutorial=0", "free_coins_window=1", "sessions=1" })
+            Assert.Equal(pair.Split('=')[1], host.Pref(pair.Split('=')[0]));
     }
 
     [Fact]

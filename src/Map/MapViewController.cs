@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 namespace Map
 {
@@ -21,6 +22,11 @@ namespace Map
         public static MapViewController GetInstance()
         {
             return _instance;
+        }
+
+        public void OnPlayerMenuButtonClick()
+        {
+            SceneManager.LoadScene("PlayerMenu");
         }
 
         public void UpdatePlayerInfo()
