@@ -11,7 +11,6 @@ public static partial class Scenes
         GameObject root = Make("PlayerMenuController", null, typeof(PlayerMenuController));
         Services(root);
         Make("AchievmentManager", root, typeof(AchievmentManager));
-        Make("DailyQuestManager", root, typeof(DailyQuestManager));
         PlayerMenuViewController view = Make("PlayerMenuViewController", null, typeof(PlayerMenuViewController)).GetComponent<PlayerMenuViewController>();
         GameObject canvas = Make("Canvas", null);
         Set(view, "playerMoneyText", Label(canvas, "money", ""));
@@ -146,7 +145,10 @@ public static partial class Scenes
     {
         GameObject panel = Panel(canvas, "daily_quests_panel");
         ButtonTo(panel, "daily_quests_back", view.ShowMenuPanel);
-        panel.AddComponent<DailyQuestPanel>();
+        DailyQuestPanel quest = panel.AddComponent<DailyQuestPanel>();
+        Set(quest, "questName", Label(panel, "daily_quest_name", ""));
+        Set(quest, "questImage", Picture(panel, "daily_quest_image"));
+        Set(quest, "progressText", Label(panel, "daily_quest_progress", ""));
         return panel;
     }
 
