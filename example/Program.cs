@@ -57,9 +57,11 @@ public static class Program
         GameObject target = Engine.Find(name);
         if (target == null) { Console.WriteLine("no active object " + name); return; }
         Button button = target.GetComponent<Button>();
-        if (button != null) { if (button.interactable) button.onClick.Invoke(); }
-        else if (target.GetComponent<Collider>() != null) Engine.Send(target, "OnMouseUpAsButton", null);
-        else Console.WriteLine(name + " is not a button");
+        // An exception in a listener is logged, as the engine's event system does.
+        try { if (button != null) { if (button.interactable) button.onClick.Invoke(); } }
+        catch (Exception e) { Debug.LogError(e); }
+        if (button == null && target.GetComponent<Collider>() != null) Engine.Send(target, "OnMouseUpAsButton", null);
+        else if (button == null) Console.WriteLine(name + " is not a button");
     }
 
     static object Parse(string word)
@@ -74,13 +76,14 @@ public static class Program
         return float.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out number) ? (object)number : word;
     }
 
-    // Every active text, dialog, button and image of the scene.
+    // Every active text, dialog, map item, button and image of the scene.
     public static void PrintScreen()
     {
         Console.WriteLine("-- " + Engine.sceneName + " --");
         foreach (GameObject go in Engine.Objects.Where(o => o.activeInHierarchy))
         {
             if (go.GetComponent<Dialog>() != null) Console.WriteLine("dialog " + go.name);
+            if (go.GetComponent<SpawnedItem>() != null) Console.WriteLine("item " + go.name);
             Button button = go.GetComponent<Button>();
             Image image = go.GetComponent<Image>();
             string sprite = image != null && image.sprite != null ? " (" + image.sprite.name + ")" : "";

@@ -1,8 +1,17 @@
 using UnityEngine;
 
+/// <summary>
+/// Starts the map: the GPS, a lure saved when the map was left, and the player, who stands where
+/// the GPS position falls once the world is built.
+/// </summary>
 public class MapController : MonoBehaviour
 {
+    [SerializeField]
+    private AnimatedPlayer player;
+
     private static MapController _instance;
+
+    private bool isPlaced;
 
     private void Awake()
     {
@@ -16,12 +25,46 @@ public class MapController : MonoBehaviour
         }
     }
 
+    private void Start()
+    {
+        GPSReciever.GetInstance().TryEnableGPS();
+    }
+
+    private void Update()
+    {
+        if (!World.GetInstance().isInited)
+            return;
+        Vector3 pos = World.GetInstance().GetPosition(GPSReciever.GetInstance().latitude, GPSReciever.GetInstance().longitude);
+        if (!isPlaced)
+        {
+            isPlaced = true;
+            player.GetTransform().position = pos;
+            player.SetActive();
+            Decoy.GetInstance().CheckExistingLure();
+            player.CheckPosition();
+        }
+        else if (player.GetTransform().position.x != pos.x || player.GetTransform().position.z != pos.z)
+        {
+            player.GetTransform().position = pos;
+            player.CheckPosition();
+        }
+    }
+
     public static MapController GetInstance()
     {
         return _instance;
     }
 
+    /// <summary>
+    /// The cats that the lure brought and that are still on the map leave.
+    /// </summary>
     public void CheckOutLureForCats()
     {
+        foreach (SpawnedItem cat in ObjectGenerator.GetInstance().luredCats)
+        {
+            if (cat != null)
+                Destroy(cat.gameObject);
+        }
+        ObjectGenerator.GetInstance().luredCats.Clear();
     }
 }

@@ -1,10 +1,19 @@
+using System;
 using UnityEngine;
 
+/// <summary>
+/// The map: when the GPS receiver has a position, the 3x3 tiles around it, at the web-map tile
+/// coordinates of _define.mapZoom; each tile a square of tileSize world units, the center tile's
+/// middle at the origin, north towards +z.
+/// </summary>
 public class World : MonoBehaviour
 {
     public bool isInited;
+    public float tileSize = 100f;
 
     private static World _instance;
+
+    private Map.Tile mCenterTile;
 
     private void Awake()
     {
@@ -23,13 +32,69 @@ public class World : MonoBehaviour
         return _instance;
     }
 
+    private void Update()
+    {
+        GPSReciever gps = GPSReciever.GetInstance();
+        if (!isInited && gps.isStarted && gps.lastChangeTime > 0)
+        {
+            Build(TilePosition(gps.latitude, gps.longitude));
+        }
+    }
+
     public int GetCenterTileID()
     {
-        return 0;
+        return mCenterTile.ID;
     }
 
     public Map.Tile GetCenterTile()
     {
-        return null;
+        return mCenterTile;
+    }
+
+    /// <summary>
+    /// Where a GPS position falls on the map.
+    /// </summary>
+    public Vector3 GetPosition(double latitude, double longitude)
+    {
+        Vector2 tile = TilePosition(latitude, longitude);
+        Vector2 center = mCenterTile.GetInfo().TileTms;
+        return new Vector3((tile.x - center.x - 0.5f) * tileSize, 1f, -(tile.y - center.y - 0.5f) * tileSize);
+    }
+
+    private void Build(Vector2 position)
+    {
+        int centerX = (int)Math.Floor(position.x);
+        int centerY = (int)Math.Floor(position.y);
+        for (int i = 0; i < 9; i++)
+        {
+            int dx = i % 3 - 1;
+            int dy = i / 3 - 1;
+            GameObject go = new GameObject("tile_" + (centerX + dx) + "_" + (centerY + dy));
+            go.transform.SetParent(transform);
+            go.transform.position = new Vector3(dx * tileSize, 0f, -dy * tileSize);
+            Map.Tile tile = go.AddComponent<Map.Tile>();
+            tile.ID = i;
+            tile.info = new Map.TileInfo() { TileTms = new Vector2(centerX + dx, centerY + dy) };
+            GameObject ground = new GameObject("ground", typeof(BoxCollider));
+            ground.tag = _define.mapTag;
+            ground.transform.SetParent(go.transform);
+            ground.transform.localPosition = Vector3.zero;
+            ground.GetComponent<BoxCollider>().size = new Vector3(tileSize, 1f, tileSize);
+            if (i == 4)
+                mCenterTile = tile;
+        }
+        isInited = true;
+    }
+
+    /// <summary>
+    /// The web-map tile coordinates, with their fractions, of a GPS position.
+    /// </summary>
+    private static Vector2 TilePosition(double latitude, double longitude)
+    {
+        double n = Math.Pow(2, _define.mapZoom);
+        double lat = latitude * Math.PI / 180.0;
+        double x = (longitude + 180.0) / 360.0 * n;
+        double y = (1.0 - Math.Log(Math.Tan(lat) + 1.0 / Math.Cos(lat)) / Math.PI) / 2.0 * n;
+        return new Vector2((float)x, (float)y);
     }
 }

@@ -85,6 +85,8 @@ public static class _define
     public const int lureLifeTime = 120;
     // Seconds a GPS reading stays fresh
     public const float gps_update_time = 10f;
+    // Zoom level of the map tiles
+    public const int mapZoom = 16;
     // Coins for one rewarded video
     public const float freeMoneyReward = 50f;
 }
