@@ -28,7 +28,6 @@ namespace UnityEngine
     public class LocationService
     {
         public bool isEnabledByUser { get; private set; }
-        public bool isRunning { get; private set; }
         public LocationInfo lastData { get; private set; }
 
         internal LocationService()
@@ -52,8 +51,9 @@ namespace UnityEngine
             isEnabledByUser = true;
         }
 
-        public void Start() { isRunning = isEnabledByUser; }
-        public void Stop() { isRunning = false; }
+        // The device starts and stops its fixes; the stand-in's fix is always there while location is on.
+        public void Start() { }
+        public void Stop() { }
     }
 
     public static class Input
