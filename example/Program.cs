@@ -39,6 +39,7 @@ public static class Program
                 if (target == null) { Console.WriteLine("no active object " + arg); break; }
                 object result = Engine.Send(target, words[2], words.Length > 3 ? Parse(words[3]) : null);
                 if (result != null) Console.WriteLine("returned: " + result);
+                if (target != null) Console.WriteLine(arg + " at " + target.transform.position);
                 break;
             case "wait": Engine.Run((float)Parse(arg)); return;
             case "back": Input.ReleaseKey(KeyCode.Escape); break;
@@ -76,7 +77,7 @@ public static class Program
         return float.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out number) ? (object)number : word;
     }
 
-    // Every active text, dialog, map item, button and image of the scene.
+    // Every active text, dialog, map item, button and visible image of the scene.
     public static void PrintScreen()
     {
         Console.WriteLine("-- " + Engine.sceneName + " --");
@@ -87,7 +88,9 @@ public static class Program
             Button button = go.GetComponent<Button>();
             Image image = go.GetComponent<Image>();
             string sprite = image != null && image.sprite != null ? " (" + image.sprite.name + ")" : "";
-            if (button == null && image != null) Console.WriteLine("image " + go.name + sprite);
+            Animator animator = go.GetComponent<Animator>();
+            string pulse = animator != null && animator.GetBool("isPulse") ? " pulsing" : "";
+            if (button == null && image != null && image.enabled) Console.WriteLine("image " + go.name + sprite + pulse);
             if (button != null) Console.WriteLine("button " + go.name + sprite + (button.interactable ? "" : " [off]"));
             Text text = go.GetComponent<Text>();
             if (text != null && text.enabled) Console.WriteLine(go.name + ": " + text.text.Replace("\n", " "));

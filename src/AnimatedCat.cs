@@ -46,6 +46,9 @@ public class AnimatedCat : MonoBehaviour {
 	{
 		this.mTransform.anchoredPosition = pos;
 		mAnim.enabled = true;
+		// The cat runs off the nearer side of the screen.
+		escapeDir = new Vector2(pos.x < 0 ? -2f * screenBorder.x : 2f * screenBorder.x, 0f);
+		StartCoroutine (Move (escapeDir));
 	}
 
 	public void Catch()

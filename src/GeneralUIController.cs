@@ -4,6 +4,12 @@ public class GeneralUIController : MonoBehaviour
 {
     private static GeneralUIController _instance;
 
+    [SerializeField]
+    private Dialog tutorialLureInfoWindow;
+
+    [SerializeField]
+    private Dialog tutorialEndedWindow;
+
     private void Awake()
     {
         if (_instance == null)
@@ -23,9 +29,18 @@ public class GeneralUIController : MonoBehaviour
 
     public void ShowTutorialLureInfo()
     {
+        ShowTutorialWindow(tutorialLureInfoWindow);
     }
 
     public void ShowTutorialEndedWindow()
     {
+        ShowTutorialWindow(tutorialEndedWindow);
+    }
+
+    // Closing the window lets the tutorial go on.
+    private void ShowTutorialWindow(Dialog window)
+    {
+        window.OnHide += TutorialManager.GetInstance().CheckState;
+        window.Show();
     }
 }

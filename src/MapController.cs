@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Starts the map: the GPS, a lure saved when the map was left, and the player, who stands where
-/// the GPS position falls once the world is built.
+/// Starts the map: the GPS, a lure saved when the map was left, the player, who stands where
+/// the GPS position falls once the world is built, and the tutorial of a new player.
 /// </summary>
 public class MapController : MonoBehaviour
 {
@@ -42,12 +42,24 @@ public class MapController : MonoBehaviour
             player.SetActive();
             Decoy.GetInstance().CheckExistingLure();
             player.CheckPosition();
+            if (StaticData.tutorial)
+            {
+                TutorialManager.GetInstance().LoadState();
+                TutorialManager.GetInstance().Run();
+                // The player is back on the map the frame after the tutorial's cat is caught.
+                ObjectCatchController.GetInstance().OnObjectCatched += () => Invoke("ContinueTutorial", 0f);
+            }
         }
         else if (player.GetTransform().position.x != pos.x || player.GetTransform().position.z != pos.z)
         {
             player.GetTransform().position = pos;
             player.CheckPosition();
         }
+    }
+
+    private void ContinueTutorial()
+    {
+        TutorialManager.GetInstance().Run();
     }
 
     public static MapController GetInstance()

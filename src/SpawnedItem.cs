@@ -6,4 +6,10 @@ using UnityEngine;
 public class SpawnedItem : MonoBehaviour
 {
     public SpawnItemInfo info;
+
+    // Unity sends it when the player taps the item's collider.
+    private void OnMouseUpAsButton()
+    {
+        ClickController.GetInstance().ItemClicked();
+    }
 }

@@ -24,10 +24,11 @@ public class ThrowController : MonoBehaviour
     private AnimatedBall mBall;
 
     /// <summary>
-    /// Makes that ball the one that is thrown.
+    /// Makes that ball the one that is thrown, at rest and ready.
     /// </summary>
     public void SetBall(AnimatedBall ball)
     {
         mBall = ball;
+        mBall.SetDefault();
     }
 }

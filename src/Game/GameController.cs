@@ -23,8 +23,13 @@ namespace Game
             return _instance;
         }
 
+        /// <summary>
+        /// The game goes on after the player got balls, with the ball back at rest and ready.
+        /// </summary>
         public void Resume()
         {
+            BallsPull.GetInstance().Run();
+            StaticData.playing = true;
         }
     }
 }

@@ -48,7 +48,7 @@ namespace Map
         }
 
         /// <summary>
-        /// With no lures, offers the store; else sets a lure.
+        /// With no lures, offers the store; else sets a lure, and the tutorial goes on.
         /// </summary>
         public void OnLureButtonClick()
         {
@@ -66,6 +66,7 @@ namespace Map
             {
                 Decoy.GetInstance().CreateLure();
                 StaticData.SaveData();
+                TutorialManager.GetInstance().CheckState();
             }
         }
 

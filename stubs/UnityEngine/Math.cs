@@ -53,6 +53,8 @@ namespace UnityEngine
 
         public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
 
+        public override string ToString() { return "(" + x + ", " + y + ", " + z + ", " + w + ")"; }
+
         public static Quaternion AngleAxis(float angle, Vector3 axis)
         {
             float len = (float)Math.Sqrt(axis.x * axis.x + axis.y * axis.y + axis.z * axis.z);

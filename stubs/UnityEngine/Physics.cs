@@ -37,7 +37,9 @@ namespace UnityEngine
 
     public class Rigidbody : Component
     {
-        public bool isKinematic;
+        bool mKinematic;
+        // A kinematic body keeps no velocity.
+        public bool isKinematic { get { return mKinematic; } set { mKinematic = value; if (value) velocity = Vector3.zero; } }
         public bool useGravity = true;
         public float mass = 1f;
         public Vector3 velocity;
