@@ -2,12 +2,16 @@ using UnityEngine;
 
 /// <summary>
 /// Starts the map: the GPS, a lure saved when the map was left, the player, who stands where
-/// the GPS position falls once the world is built, and the tutorial of a new player.
+/// the GPS position falls once the world is built, and the tutorial of a new player. The tiles
+/// follow the player.
 /// </summary>
 public class MapController : MonoBehaviour
 {
     [SerializeField]
     private AnimatedPlayer player;
+
+    [SerializeField]
+    private GameObject lureButton;
 
     private static MapController _instance;
 
@@ -27,6 +31,10 @@ public class MapController : MonoBehaviour
 
     private void Start()
     {
+        player.OnTileChanged += World.GetInstance().Rebuild;
+        player.OnTileNotFounded += World.GetInstance().Rebuild;
+        // The lure button waits for the map; in the tutorial, until the tutorial shows it.
+        player.OnSetActive += () => { if (!StaticData.tutorial) lureButton.SetActive(true); };
         GPSReciever.GetInstance().TryEnableGPS();
     }
 

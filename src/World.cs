@@ -3,8 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// The map: when the GPS receiver has a position, the 3x3 tiles around it, at the web-map tile
-/// coordinates of _define.mapZoom; each tile a square of tileSize world units, the center tile's
-/// middle at the origin, north towards +z.
+/// coordinates of _define.mapZoom; each tile a square of tileSize world units, the first center
+/// tile's middle at the origin, north towards +z.
 /// </summary>
 public class World : MonoBehaviour
 {
@@ -14,6 +14,8 @@ public class World : MonoBehaviour
     private static World _instance;
 
     private Map.Tile mCenterTile;
+    private Map.Tile[] mTiles = new Map.Tile[9];
+    private Vector2 mOrigin;
 
     private void Awake()
     {
@@ -37,7 +39,9 @@ public class World : MonoBehaviour
         GPSReciever gps = GPSReciever.GetInstance();
         if (!isInited && gps.isStarted && gps.lastChangeTime > 0)
         {
-            Build(TilePosition(gps.latitude, gps.longitude));
+            Vector2 position = TilePosition(gps.latitude, gps.longitude);
+            mOrigin = new Vector2((float)Math.Floor(position.x), (float)Math.Floor(position.y));
+            Rebuild();
         }
     }
 
@@ -57,21 +61,27 @@ public class World : MonoBehaviour
     public Vector3 GetPosition(double latitude, double longitude)
     {
         Vector2 tile = TilePosition(latitude, longitude);
-        Vector2 center = mCenterTile.GetInfo().TileTms;
-        return new Vector3((tile.x - center.x - 0.5f) * tileSize, 1f, -(tile.y - center.y - 0.5f) * tileSize);
+        return new Vector3((tile.x - mOrigin.x - 0.5f) * tileSize, 1f, -(tile.y - mOrigin.y - 0.5f) * tileSize);
     }
 
-    private void Build(Vector2 position)
+    /// <summary>
+    /// Builds the tiles anew around the tile where the GPS position now falls; the world's
+    /// coordinates stay.
+    /// </summary>
+    public void Rebuild()
     {
+        Vector2 position = TilePosition(GPSReciever.GetInstance().latitude, GPSReciever.GetInstance().longitude);
         int centerX = (int)Math.Floor(position.x);
         int centerY = (int)Math.Floor(position.y);
         for (int i = 0; i < 9; i++)
         {
+            if (mTiles[i] != null)
+                Destroy(mTiles[i].gameObject);
             int dx = i % 3 - 1;
             int dy = i / 3 - 1;
             GameObject go = new GameObject("tile_" + (centerX + dx) + "_" + (centerY + dy));
             go.transform.SetParent(transform);
-            go.transform.position = new Vector3(dx * tileSize, 0f, -dy * tileSize);
+            go.transform.position = new Vector3((centerX + dx - mOrigin.x) * tileSize, 0f, -(centerY + dy - mOrigin.y) * tileSize);
             Map.Tile tile = go.AddComponent<Map.Tile>();
             tile.ID = i;
             tile.info = new Map.TileInfo() { TileTms = new Vector2(centerX + dx, centerY + dy) };
@@ -80,6 +90,7 @@ public class World : MonoBehaviour
             ground.transform.SetParent(go.transform);
             ground.transform.localPosition = Vector3.zero;
             ground.GetComponent<BoxCollider>().size = new Vector3(tileSize, 1f, tileSize);
+            mTiles[i] = tile;
             if (i == 4)
                 mCenterTile = tile;
         }

@@ -39,6 +39,33 @@ public class MapTests
     }
 
     [Fact]
+    public void TilesFollowThePlayerAndTheWorldStaysStill()
+    {
+        Input.location.SetFix("55.7558,37.6173,8");
+        InProcess.Open("Map");
+        Engine.Run(1f);
+        Input.location.SetFix("55.7558,37.6233,8");
+        Engine.Run(1f);
+        Assert.Equal("tile_39617_20486", World.GetInstance().GetCenterTile().name);
+        Assert.Equal(100f, World.GetInstance().GetCenterTile().transform.position.x);
+        Input.location.SetFix("55.7558,37.6473,8");
+        Engine.Run(1f);
+        Assert.Equal("tile_39621_20486", World.GetInstance().GetCenterTile().name);
+        Input.location.SetFix("55.7558,37.6173,8");
+        Engine.Run(1f);
+        Assert.Equal("tile_39616_20486", World.GetInstance().GetCenterTile().name);
+    }
+
+    [Fact]
+    public void LureButtonWaitsForTheMap()
+    {
+        string[] screens = Regex.Split(new Host().Seed("lures=3", "tutorial=1").Run("click play;click lure;wait 1", Location), "> ");
+        Assert.Contains("no active object lure", screens[2]);
+        Assert.Contains("lures: 3", screens[2]);
+        Assert.Contains("button lure", screens[3]);
+    }
+
+    [Fact]
     public void LureSpendsOneBringsCatsAndComesBackAfterTheScene()
     {
         Host host = new Host().Seed("lures=3", "tutorial=1", "level=5");

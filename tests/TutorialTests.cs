@@ -19,6 +19,7 @@ public class TutorialTests
         Engine.Run(0.1f);
         Assert.NotEqual(scale, cat.transform.localScale.x);
         Assert.Null(Engine.Find("player_menu"));
+        Assert.Null(Engine.Find("lure"));
 
         Engine.Send(cat, "OnMouseUpAsButton", null);
         Engine.Run(0.1f);
