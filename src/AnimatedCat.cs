@@ -46,7 +46,8 @@ public class AnimatedCat : MonoBehaviour {
 	{
 		this.mTransform.anchoredPosition = pos;
 		mAnim.enabled = true;
-		// The cat runs off the nearer side of the screen.
+		// The cat runs off the nearer side of the screen; an earlier run ends first.
+		StopAllCoroutines ();
 		escapeDir = new Vector2(pos.x < 0 ? -2f * screenBorder.x : 2f * screenBorder.x, 0f);
 		StartCoroutine (Move (escapeDir));
 	}

@@ -106,6 +106,12 @@ public class GameTests
         Engine.Run(1f);
         Assert.Equal(2, escaped);
         Assert.True(cat.GetPosition().x >= 360);
+        cat.SetPosition(new Vector2(100, 0));
+        Engine.Run(0.1f);
+        cat.SetPosition(new Vector2(-100, 0));
+        Engine.Run(2f);
+        Assert.Equal(3, escaped);
+        Assert.True(cat.GetPosition().x <= -360);
 
         cat.Laugh();
         Assert.Contains(speech.GetComponent<Text>().text, Enumerable.Range(1, 10).Select(i => Localizator.GetTextValue("cat_" + i)));
