@@ -90,11 +90,14 @@ public static partial class Scenes
         Set(achieveDetail, "progressText", Label(achieveDetail.gameObject, "achieve_detail_count", ""));
         Set(view, "achDetailInfo", achieveDetail);
 
-        AlertDialog prizeDialog = Alert(canvas, "prize_window", "prize_window_text");
+        // The prize window: its image, its amount and the get-reward button.
+        AlertDialog prizeDialog = Make("prize_window", canvas, typeof(RectTransform), typeof(AlertDialog)).GetComponent<AlertDialog>();
+        prizeDialog.gameObject.SetActive(false);
         PrizeDetailWindow prize = prizeDialog.gameObject.AddComponent<PrizeDetailWindow>();
         Set(prize, "prizeImage", Picture(prize.gameObject, "prize_image"));
         Set(prize, "quantityText", Label(prize.gameObject, "prize_quantity", ""));
         Button getReward = ButtonTo(prize.gameObject, "get_reward", fortune.GetReward);
+        getReward.onClick.AddListener(view.UpdatePlayerInfo);
         getReward.onClick.AddListener(prizeDialog.Hide);
         Set(prize, "getRewardButton", getReward);
         Set(view, "prizeDetailWindow", prize);

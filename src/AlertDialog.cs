@@ -33,15 +33,14 @@ public class AlertDialog : Dialog
     }
 
     /// <summary>
-    /// The OK button's handler: runs the action, then hides.
+    /// The OK button's handler: hides, then runs the action it took.
     /// </summary>
     public void Ok()
     {
         Action action = OkAction;
-        OkAction = null;
+        Hide();
         if (action != null)
             action();
-        Hide();
     }
 
     public override void Hide()

@@ -61,6 +61,7 @@ public class MenuTests
         string noFill = new Host().Run("click free_coins;click free_coins_window_ok", "ADS_NO_FILL=1");
         Assert.Contains("dialog no_ad", Host.LastScreen(noFill));
         Assert.Contains("SORRY, VIDEO DOESN'T LOADED", Host.LastScreen(noFill));
+        Assert.Contains("image tint", Host.LastScreen(noFill));
     }
 
     [Fact]

@@ -36,13 +36,15 @@ public class PlayerMenuTests
     public void CoinItemsTakeCoinsAndMoneyItemsGoToBilling()
     {
         Host host = new Host().Seed("money=100", "wool_balls=30", "free_coins_window=1");
-        string output = host.Run(ToPlayerMenu + "click store;click ten_ball;click ten_ball;click no_coins_ok;click coins_midle;click free_coins", Location);
+        string output = host.Run(ToPlayerMenu + "click store;click ten_ball;click ten_ball;click no_coins_ok;click coins_midle;click free_coins;click show_ad_close", Location);
         Assert.Equal("10", host.Pref("money"));
         Assert.Equal("40", host.Pref("wool_balls"));
         Assert.Contains("money: 10", output);
         Assert.Contains("Billing: buy coins_small: not paid", output);
         Assert.Contains("Billing: buy coins_midle: not paid", output);
-        Assert.Contains("dialog show_ad", Host.LastScreen(output));
+        string[] screens = Regex.Split(output, "> ");
+        Assert.Contains("dialog show_ad", screens[8]);
+        Assert.DoesNotContain("image tint", screens[9]);
     }
 
     [Fact]
@@ -108,6 +110,8 @@ public class PlayerMenuTests
             Assert.True(start.interactable);
             GameObject window = Engine.Find("prize_window");
             Assert.NotNull(window);
+            Assert.Null(Engine.Find("prize_window_ok"));
+            Assert.Null(Engine.Find("prize_window_close"));
             string image = Engine.Find("prize_image").GetComponent<UnityEngine.UI.Image>().sprite.name;
             int quantity = int.Parse(Engine.Find("prize_quantity").GetComponent<UnityEngine.UI.Text>().text.Substring(1));
             seen.Add(image + quantity);
@@ -118,6 +122,8 @@ public class PlayerMenuTests
             foreach (string key in before.Keys)
                 Assert.Equal(int.Parse(before[key]) + (key == changed ? quantity : 0), int.Parse(after[key]));
             Assert.Null(Engine.Find("prize_window"));
+            Assert.Equal(after["money"], Engine.Find("money").GetComponent<UnityEngine.UI.Text>().text);
+            Assert.Equal(after["wool"], Engine.Find("wool_balls").GetComponent<UnityEngine.UI.Text>().text);
         }
         Assert.Equal(10, seen.Count);
     }

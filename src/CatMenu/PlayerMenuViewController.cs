@@ -118,6 +118,7 @@ namespace CatMenu
                         StaticData.isAdvWindowShowed = true;
                         Advertise.AdCernel.GetInstance().ShowVideo(AdType.REWARDED_VIDEO, SuccessFreeCoinsClick, null, ShowNoAdDialog);
                     };
+                    ((AlertDialog)showAdDialog).OnHide += HideUIPanel;
 
                     ShowDialog(showAdDialog);
                 }
