@@ -30,8 +30,8 @@ public class BallsPull : MonoBehaviour {
 
 	void Start()
 	{
-		this.SetDefault ();
 		this.mCurrIndex = this.defaultIndex;
+		this.SetDefault ();
 	}
 
 	public static BallsPull GetInstance()

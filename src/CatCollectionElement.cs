@@ -48,6 +48,7 @@ public class CatCollectionElement : MonoBehaviour
             mButton = GetComponent<Button>();
             mColored = catName.GetComponent<ColoredSwitchText>();
 
+            mButton.onClick.RemoveListener(Click);
             mButton.onClick.AddListener(Click);
 
             // A cat counts as opened only when it has an entry in the player's cat list; only then

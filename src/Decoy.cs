@@ -120,7 +120,7 @@ public class Decoy : MonoBehaviour {
 
 	public bool IsLureActive()
 	{
-		return this.currLure == null;
+		return this.currLure != null;
 	}
 
 	private void LureKitten(Vector3 playerPos)
@@ -198,6 +198,7 @@ public class Decoy : MonoBehaviour {
 	{
 		StopAllCoroutines ();
 		timeLeft = 0;
+		lifeTime = 0;
 		RemoveLure ();
 
 		lureButton.TurnOn ();

@@ -111,6 +111,7 @@ public class GPSReciever : MonoBehaviour {
 
 	void OnDestroy()
 	{
-		Input.location.Stop ();
+		if (_instance == this)
+			Input.location.Stop ();
 	}
 }

@@ -174,6 +174,7 @@ public class TutorialManager : MonoBehaviour
         if (tutorialCat != null && StaticData.tutorial)
         {
             StopCoroutine("BlinkItem");
+            clickController.OnItemClicked -= CheckState;
             Destroy(tutorialCat.gameObject);
             currStep = StepState.SHOW_GAME_ARROW;
             OnStepChanged();
@@ -183,7 +184,7 @@ public class TutorialManager : MonoBehaviour
     {
         if (StaticData.tutorial)
         {
-            if ( Decoy.GetInstance().IsLureActive())
+            if (!Decoy.GetInstance().IsLureActive())
             {
                 StopAllCoroutines();
                 createLureButton.transform.localScale = Vector3.one;
@@ -233,6 +234,7 @@ public class TutorialManager : MonoBehaviour
         if (StaticData.tutorial)
         {
             StopAllCoroutines();
+            ObjectCatchController.GetInstance().OnObjectCatched -= CheckState;
             gameHand.gameObject.SetActive(false);
             gameDirArrow.SetActive(false);
 

@@ -95,8 +95,8 @@ public class VRController : MonoBehaviour {
             {
                 if (VRObjectsTrans[i] != null)
                 {
-                    VRObjectsTrans[i].RotateAround(VRObjectsTrans[i].position, VRObjectsTrans[i].right, -gyroData.x * Time.fixedDeltaTime * sensitivity);
-                    VRObjectsTrans[i].RotateAround(VRObjectsTrans[i].position, Vector3.up, -gyroData.y * Time.fixedDeltaTime * sensitivity);
+                    VRObjectsTrans[i].RotateAround(VRObjectsTrans[i].position, VRObjectsTrans[i].right, -gyroData.x * Time.deltaTime * sensitivity);
+                    VRObjectsTrans[i].RotateAround(VRObjectsTrans[i].position, Vector3.up, -gyroData.y * Time.deltaTime * sensitivity);
                     baseRotation = VRObjectsTrans[i].rotation;
                 }
             }

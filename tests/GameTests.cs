@@ -40,6 +40,16 @@ public class GameTests
         prev.onClick.Invoke();
         Assert.Equal(new[] { false, true, false }, balls.Select(b => b.activeInHierarchy));
         Assert.Same(balls[1], Thrown().gameObject);
+
+        // A scene whose default ball is the silver one starts with it.
+        Engine.LoadScene("Map");
+        BallsPull.GetInstance().defaultIndex = 1;
+        Engine.Run(0.1f);
+        balls = new[] { Object("wool_ball"), Object("silver_ball"), Object("gold_ball") };
+        Assert.Equal(new[] { false, true, false }, balls.Select(b => b.activeInHierarchy));
+        Assert.Same(balls[1], Thrown().gameObject);
+        Engine.Find("next_ball").GetComponent<Button>().onClick.Invoke();
+        Assert.Same(balls[2], Thrown().gameObject);
     }
 
     [Fact]

@@ -87,6 +87,22 @@ public class MapTests
     }
 
     [Fact]
+    public void ALureEndedByItsSpawnCountdownIsNotRestored()
+    {
+        Input.location.SetFix("55.7558,37.6173,8");
+        StaticData.tutorial = false;
+        InProcess.Open("Map");
+        Engine.Run(1f);
+        StaticData.playerData.lureCount = Base64Xor.Encode("1");
+        Decoy.GetInstance().CreateLure();
+        Engine.Run(3f);
+        Engine.Send(Decoy.GetInstance().gameObject, "EndLure", null);
+        InProcess.Open("Map");
+        Engine.Run(1f);
+        Assert.False(Decoy.GetInstance().IsLureActive());
+    }
+
+    [Fact]
     public void WithoutLuresTheStoreOpens()
     {
         string output = new Host().Seed("lures=0", "tutorial=1").Run("click play;wait 1;click lure;click lure_add_ok", Location);

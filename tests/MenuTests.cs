@@ -26,11 +26,14 @@ public class MenuTests
     [Fact]
     public void PlayNeedsTheLocationAndShowsTheInterstitialEverySecondTime()
     {
-        string off = new Host().Run("click play;click no_connection_ok;click play");
+        string off = new Host().Run("click play;click no_connection_ok;click play;click no_connection_ok;click play;click no_connection_ok;click play");
         Assert.Contains("no_connection_text: TURN ON GPS TO PLAY THE GAME", off);
         Assert.Contains("no_connection_ok: TURN ON", off);
         Assert.DoesNotContain("-- Map --", off);
-        Assert.Single(System.Text.RegularExpressions.Regex.Matches(off, "interstitial interstitial-unit shown"));
+        Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(off, "interstitial interstitial-unit shown").Count);
+        // Each closed interstitial is destroyed and a new one loaded.
+        Assert.Equal(3, System.Text.RegularExpressions.Regex.Matches(off, "interstitial interstitial-unit loaded").Count);
+        Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(off, "interstitial interstitial-unit destroyed").Count);
         Assert.DoesNotContain("image tint", Host.LastScreen(off.Substring(0, off.LastIndexOf("> click play"))));
 
         string on = new Host().Run("click play", Location);

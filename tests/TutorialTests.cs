@@ -41,6 +41,7 @@ public class TutorialTests
 
         Click("lure");
         Engine.Run(0.1f);
+        Assert.True(Decoy.GetInstance().IsLureActive());
         Assert.Contains(Engine.Objects, o => o.name == "lure" && o.GetComponent<SpawnedItem>() != null);
         Assert.Equal("1", Engine.Find("lures").GetComponent<Text>().text);
         Assert.Null(Engine.Find("fin_tutorial"));

@@ -58,11 +58,15 @@ namespace Advertise
                 mInterstitial = new InterstitialAd(fullScreenId);
                 AdRequest request = new AdRequest.Builder().Build();
                 mInterstitial.LoadAd(request);
-                mInterstitial.OnAdClosed += (object sender, EventArgs args) =>
+                EventHandler<EventArgs> onClosed = null;
+                onClosed = (object sender, EventArgs args) =>
                 {
+                    mInterstitial.Destroy();
                     mInterstitial = new InterstitialAd(fullScreenId);
                     mInterstitial.LoadAd(new AdRequest.Builder().Build());
+                    mInterstitial.OnAdClosed += onClosed;
                 };
+                mInterstitial.OnAdClosed += onClosed;
             }
             if (unityId != null)
             {
