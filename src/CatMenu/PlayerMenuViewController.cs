@@ -118,7 +118,7 @@ namespace CatMenu
                         StaticData.isAdvWindowShowed = true;
                         Advertise.AdCernel.GetInstance().ShowVideo(AdType.REWARDED_VIDEO, SuccessFreeCoinsClick, null, ShowNoAdDialog);
                     };
-                    ((AlertDialog)showAdDialog).OnHide += HideUIPanel;
+                    showAdDialog.OnHide += HideUIPanel;
 
                     ShowDialog(showAdDialog);
                 }
@@ -260,7 +260,7 @@ namespace CatMenu
         public void ShowNotEnoughMoneyDialog()
         {
             ((AlertDialog)enoughMoneyDialog).OkAction += () => { ShopController.GetInstance().MakePurchase(_define.smallCoinsPackId); };
-            ((AlertDialog)enoughMoneyDialog).OnHide += HideUIPanel;
+            enoughMoneyDialog.OnHide += HideUIPanel;
 
             ShowDialog(enoughMoneyDialog);
         }
@@ -291,7 +291,7 @@ namespace CatMenu
 
         public void ShowNoAdDialog()
         {
-            ((AlertDialog)notAdWindow).OnHide += HideUIPanel;
+            notAdWindow.OnHide += HideUIPanel;
             ShowDialog(notAdWindow);
         }
 
@@ -309,7 +309,7 @@ namespace CatMenu
 
         public void ShowAddTicketsDialog()
         {
-            ((AlertDialog)addTicketsDialog).OnHide += HideUIPanel;
+            addTicketsDialog.OnHide += HideUIPanel;
             ((AlertDialog)addTicketsDialog).OkAction += ShowStorePanel;
             ShowDialog(addTicketsDialog);
         }

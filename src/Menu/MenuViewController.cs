@@ -127,7 +127,7 @@ namespace Menu
                         // window.
                         AdCernel.GetInstance().ShowVideo(AdType.REWARDED_VIDEO, SuccessFreeCoinsClick, null, FailFreeCoins);
                     };
-                    ((AlertDialog)freeCoinsWindow).OnHide += () => { SetTintPanelVisibility(false); };
+                    freeCoinsWindow.OnHide += () => { SetTintPanelVisibility(false); };
                     ShowDialog(freeCoinsWindow);
                 }
                 else
@@ -171,20 +171,20 @@ namespace Menu
         {
             ((AlertDialog)notConnectionWindow).SetText(errorCode + _define.androidCode);
             ((AlertDialog)notConnectionWindow).SetButtonsText(_define.notAvailableButtonText + _define.androidCode, string.Empty);
-            ((AlertDialog)notConnectionWindow).OnHide += () => { SetTintPanelVisibility(false); };
+            notConnectionWindow.OnHide += () => { SetTintPanelVisibility(false); };
             ShowDialog(notConnectionWindow);
         }
 
         public void ShowNoAdWindow()
         {
-            ((AlertDialog)notAdWindow).OnHide += () => { SetTintPanelVisibility(false); };
+            notAdWindow.OnHide += () => { SetTintPanelVisibility(false); };
             ShowDialog(notAdWindow);
         }
 
         public void ShowNewDailyQuestWindow(DailyQuest dc)
         {
             newDailyQuestWindow.GetComponent<TakeDailyQuestWindow>().Show(dc);
-            ((AlertDialog)newDailyQuestWindow).OnHide += () => { SetTintPanelVisibility(false); };
+            newDailyQuestWindow.OnHide += () => { SetTintPanelVisibility(false); };
             ShowDialog(newDailyQuestWindow);
         }
 
