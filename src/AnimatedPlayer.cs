@@ -47,7 +47,7 @@ public class AnimatedPlayer : MonoBehaviour {
 	{
 		// Casts 100 units down and keeps all hits, since other colliders may lie above the tile.
 		mInfo = Physics.RaycastAll (this.mTransform.position, mRayDirection, 100f);
-		bool hasTiles = mInfo.Where(x => x.collider.tag == _define.mapTag).Count() == 0 ? false : true;
+		bool hasTiles = mInfo.Where(x => x.collider.tag == _define.mapTag).Count() != 0;
 
 		if (hasTiles) {
 			if (World.GetInstance ().isInited) {

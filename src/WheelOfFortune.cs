@@ -112,8 +112,6 @@ public class WheelOfFortune : MonoBehaviour {
 		// 44. Exactly 0 also gives slot 0.
 		float zRot = mTranfsorm.rotation.eulerAngles.z;
 
-		int currPos = 1;
-
 		if(zRot < 360 && zRot >= 315.5f)
 			return 7;
 		else if(zRot < 315.5f && zRot >= 272.5f)
