@@ -127,7 +127,7 @@ public static class StaticData
 		}
 		// Resources and utility tables are loaded after the player data. They do not depend on it,
 		// so this order can change without harm.
-		LoadResoures ();
+		LoadResources ();
 		LoadUtils ();
 	}
 	
@@ -635,7 +635,7 @@ public static class StaticData
 	/// <summary>
 	/// Метод для загрузки всех ресурсов в словарь. Содержит: 1)Префабы 2)Материалы 3)Аудио-ресурсы 4)Изображения
 	/// </summary>
-	private static void LoadResoures ()
+	private static void LoadResources ()
 	{
 		// Loads prefabs, materials, audio and images, in that order. None of these steps depends
 		// on another.

@@ -267,14 +267,14 @@ public class TutorialManager : MonoBehaviour
         Vector2 endPos = pos + new Vector2(50f, 50f);
         Vector2 offset = new Vector2(2f, 2f);
         trans.anchoredPosition = beginPos;
-        bool flag = false;
+        bool isMovingForward = false;
         while (true)
         {
             if (trans.anchoredPosition.x >= endPos.x || trans.anchoredPosition.x <= beginPos.x)
             {
-                flag = !flag;
+                isMovingForward = !isMovingForward;
             }
-            if (flag)
+            if (isMovingForward)
             {
                 trans.anchoredPosition += offset;
             }
@@ -293,14 +293,14 @@ public class TutorialManager : MonoBehaviour
         Vector2 endPos = new Vector2(0f, 0f);
         Vector2 offset = new Vector2(0f, 2f);
         trans.anchoredPosition = beginPos;
-        bool flag = false;
+        bool isMovingForward = false;
         while (true)
         {
             if (trans.anchoredPosition.y >= endPos.y || trans.anchoredPosition.y <= beginPos.y)
             {
-                flag = !flag;
+                isMovingForward = !isMovingForward;
             }
-            if (flag)
+            if (isMovingForward)
             {
                 trans.anchoredPosition += offset;
             }
@@ -315,16 +315,16 @@ public class TutorialManager : MonoBehaviour
     IEnumerator BlinkItem(Transform item)
     {
         Vector3 _step = new Vector3(0.1f, 0f, 0.1f);
-        bool _flag = true;
+        bool _isGrowing = true;
         while (true)
         {
             if (item != null)
             {
                 if (item.localScale.x >= maxScaleItem || item.localScale.x <= minScaleItem)
                 {
-                    _flag = !_flag;
+                    _isGrowing = !_isGrowing;
                 }
-                if (_flag)
+                if (_isGrowing)
                 {
                     item.localScale += _step;
                 }
@@ -344,16 +344,16 @@ public class TutorialManager : MonoBehaviour
     IEnumerator BlinkRectItem(Transform item, float minScale, float maxScale)
     {
         Vector3 _step = new Vector3(0.01f, 0.01f, 0f);
-        bool _flag = true;
+        bool _isGrowing = true;
         while (true)
         {
             if (item != null)
             {
                 if (item.localScale.x >= maxScale || item.localScale.x <= minScale)
                 {
-                    _flag = !_flag;
+                    _isGrowing = !_isGrowing;
                 }
-                if (_flag)
+                if (_isGrowing)
                 {
                     item.localScale += _step;
                 }

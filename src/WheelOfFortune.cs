@@ -10,7 +10,7 @@ public class WheelOfFortune : MonoBehaviour {
 	[SerializeField]
 	private Image[] itemIcons;
 
-	private Transform mTranfsorm;
+	private Transform mTransform;
 	private WaitForFixedUpdate mWaitForFixedUpdate;
 
 	private Vector3 currRotation;
@@ -21,7 +21,7 @@ public class WheelOfFortune : MonoBehaviour {
 
 	// Use this for initialization
 	void Awake () {
-		this.mTranfsorm = transform;
+		this.mTransform = transform;
 		this.mWaitForFixedUpdate = new WaitForFixedUpdate ();
 		// Speed changes by 0.2 degrees of z per fixed step.
 		rotationStep = new Vector3 (0f, 0f, 0.2f);
@@ -43,8 +43,8 @@ public class WheelOfFortune : MonoBehaviour {
 	{
 		HideImages ();
 
-		if(mTranfsorm != null)
-			mTranfsorm.localRotation = Quaternion.Euler (Vector3.zero);
+		if(mTransform != null)
+			mTransform.localRotation = Quaternion.Euler (Vector3.zero);
 	}
 
 	private void SelectPrize()
@@ -110,7 +110,7 @@ public class WheelOfFortune : MonoBehaviour {
 	{
 		// Slots span about 45 degrees each, from slot 7 at 315.5 up to 360 down to slot 0 below
 		// 44. Exactly 0 also gives slot 0.
-		float zRot = mTranfsorm.rotation.eulerAngles.z;
+		float zRot = mTransform.rotation.eulerAngles.z;
 
 		if(zRot < 360 && zRot >= 315.5f)
 			return 7;
@@ -143,7 +143,7 @@ public class WheelOfFortune : MonoBehaviour {
 		float lastReversePos = 0f;
 		float currReversePos = 0f;
 
-		mTranfsorm.localRotation = Quaternion.Euler (Vector3.zero);
+		mTransform.localRotation = Quaternion.Euler (Vector3.zero);
 
 		while(true)
 		{
@@ -172,14 +172,14 @@ public class WheelOfFortune : MonoBehaviour {
 
 				lastReversePos = currReversePos;
 
-				currRotation = mTranfsorm.localRotation.eulerAngles;
+				currRotation = mTransform.localRotation.eulerAngles;
 				// Subtracting turns the wheel toward lower z angles.
 				currRotation -= currSpeed;
 
-				mTranfsorm.localRotation = Quaternion.Euler (currRotation);
+				mTransform.localRotation = Quaternion.Euler (currRotation);
 
-				currPart = mTranfsorm.localRotation.z;
-				currReversePos = mTranfsorm.localRotation.w;
+				currPart = mTransform.localRotation.z;
+				currReversePos = mTransform.localRotation.w;
 				// Progress counts each time the rotation's w turns from negative to positive, plus
 				// z as the partial part.
 				if(lastReversePos < 0 && currReversePos > 0)

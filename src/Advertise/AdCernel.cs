@@ -156,10 +156,10 @@ namespace Advertise
         public void ShowVideo(AdType videoType, Action onFinishedCallback, Action onSkippedCallback = null, Action onFailedCallBack = null)
         {
 
-            string mVideoKey = "rewardedVideoZone";
+            string videoKey = "rewardedVideoZone";
             if (StaticData.availableAd)
             {
-                if (Advertisement.IsReady(mVideoKey))
+                if (Advertisement.IsReady(videoKey))
                 {
                     if (videoType == AdType.REWARDED_VIDEO)
                     {
@@ -207,7 +207,7 @@ namespace Advertise
         private void ShowVideoForReward(UnityAdsCallBack<UnityAdState> onVideoPlayed)
         {
             
-            string mVideoKey = "rewardedVideoZone";
+            string videoKey = "rewardedVideoZone";
 
             var options = new ShowOptions
             {
@@ -227,8 +227,8 @@ namespace Advertise
                     }
                 }
             };
-            if (Advertisement.IsReady(mVideoKey))
-                Advertisement.Show(mVideoKey, options);
+            if (Advertisement.IsReady(videoKey))
+                Advertisement.Show(videoKey, options);
         }
     }
 }
