@@ -12,7 +12,7 @@ public class VRController : MonoBehaviour {
     private Gyroscope mGyro;
     private Quaternion cameraRot = Quaternion.identity;
     private Quaternion calibrateRot = Quaternion.identity;
-    private Quaternion baseRotation = Quaternion.Euler(0,0,0);
+    private Quaternion baseRotation = Quaternion.identity;
 
     public System.Action OnChanged;
 
